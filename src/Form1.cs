@@ -31,7 +31,7 @@ namespace FloatingNote
 			{
 				// Declared inside the loop so each click handler captures its own value rather
 				// than the final one.
-				double opacity = i * 0.1 + 0.1;
+				double opacity = (i + 1) / 10.0;
 				// The Tag holds the same double the click handler passes on, so the Opening
 				// handler can compare it with the current opacity.
 				this.miOpacitySet[i].Tag = opacity;
@@ -291,8 +291,8 @@ namespace FloatingNote
 			this.fitGridToolStripMenuItem.Checked = this.config.fitGrid;
 			foreach (var miOpacity in this.miOpacitySet)
 			{
-				// Exact double comparison; it only ticks an item when currentOpacity was set from
-				// that item's Tag value.
+				// Exact double comparison; each Tag is (i + 1) / 10.0, the same double that the
+				// settings file gives back.
 				miOpacity.Checked = (this.config.currentOpacity == (double)miOpacity.Tag);
 			}
 		}
