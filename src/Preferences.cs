@@ -101,7 +101,7 @@ namespace FloatingNote {
             this.groupBoxFont.Controls.Add(this.buttonFont);
             this.groupBoxFont.Location = new System.Drawing.Point(12, 12);
             this.groupBoxFont.Name = "groupBoxFont";
-            this.groupBoxFont.Size = new System.Drawing.Size(320, 60);
+            this.groupBoxFont.Size = new System.Drawing.Size(320, 85);
             this.groupBoxFont.TabIndex = 0;
             this.groupBoxFont.TabStop = false;
             this.groupBoxFont.Text = "フォント";
@@ -111,14 +111,14 @@ namespace FloatingNote {
             this.labelFontSample.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelFontSample.Location = new System.Drawing.Point(13, 20);
             this.labelFontSample.Name = "labelFontSample";
-            this.labelFontSample.Size = new System.Drawing.Size(212, 30);
+            this.labelFontSample.Size = new System.Drawing.Size(212, 55);
             this.labelFontSample.TabIndex = 0;
             this.labelFontSample.Text = "Aa あア亜";
             this.labelFontSample.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // buttonFont
             // 
-            this.buttonFont.Location = new System.Drawing.Point(231, 20);
+            this.buttonFont.Location = new System.Drawing.Point(231, 32);
             this.buttonFont.Name = "buttonFont";
             this.buttonFont.Size = new System.Drawing.Size(75, 30);
             this.buttonFont.TabIndex = 1;
@@ -132,7 +132,7 @@ namespace FloatingNote {
             this.groupBoxSize.Controls.Add(this.label2);
             this.groupBoxSize.Controls.Add(this.numericUpDownWidth);
             this.groupBoxSize.Controls.Add(this.numericUpDownHeight);
-            this.groupBoxSize.Location = new System.Drawing.Point(12, 78);
+            this.groupBoxSize.Location = new System.Drawing.Point(12, 103);
             this.groupBoxSize.Name = "groupBoxSize";
             this.groupBoxSize.Size = new System.Drawing.Size(320, 50);
             this.groupBoxSize.TabIndex = 1;
@@ -219,7 +219,7 @@ namespace FloatingNote {
             this.groupBoxColor.Controls.Add(this.radioButtonColor3);
             this.groupBoxColor.Controls.Add(this.radioButtonColor2);
             this.groupBoxColor.Controls.Add(this.radioButtonColor1);
-            this.groupBoxColor.Location = new System.Drawing.Point(12, 134);
+            this.groupBoxColor.Location = new System.Drawing.Point(12, 159);
             this.groupBoxColor.Name = "groupBoxColor";
             this.groupBoxColor.Padding = new System.Windows.Forms.Padding(10);
             this.groupBoxColor.Size = new System.Drawing.Size(320, 80);
@@ -385,7 +385,7 @@ namespace FloatingNote {
             this.groupBoxText.Controls.Add(this.pictureBoxForeColor);
             this.groupBoxText.Controls.Add(this.label4);
             this.groupBoxText.Controls.Add(this.pictureBoxBackColor);
-            this.groupBoxText.Location = new System.Drawing.Point(12, 220);
+            this.groupBoxText.Location = new System.Drawing.Point(12, 245);
             this.groupBoxText.Name = "groupBoxText";
             this.groupBoxText.Size = new System.Drawing.Size(320, 50);
             this.groupBoxText.TabIndex = 3;
@@ -433,7 +433,7 @@ namespace FloatingNote {
             // checkBoxShowBorder
             // 
             this.checkBoxShowBorder.AutoSize = true;
-            this.checkBoxShowBorder.Location = new System.Drawing.Point(18, 280);
+            this.checkBoxShowBorder.Location = new System.Drawing.Point(18, 305);
             this.checkBoxShowBorder.Name = "checkBoxShowBorder";
             this.checkBoxShowBorder.Size = new System.Drawing.Size(84, 16);
             this.checkBoxShowBorder.TabIndex = 4;
@@ -442,7 +442,7 @@ namespace FloatingNote {
             // 
             // buttonOK
             // 
-            this.buttonOK.Location = new System.Drawing.Point(176, 306);
+            this.buttonOK.Location = new System.Drawing.Point(176, 331);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 30);
             this.buttonOK.TabIndex = 5;
@@ -452,7 +452,7 @@ namespace FloatingNote {
             // 
             // buttonCancel
             // 
-            this.buttonCancel.Location = new System.Drawing.Point(257, 306);
+            this.buttonCancel.Location = new System.Drawing.Point(257, 331);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(75, 30);
             this.buttonCancel.TabIndex = 6;
@@ -462,7 +462,7 @@ namespace FloatingNote {
             // 
             // Preferences
             // 
-            this.ClientSize = new System.Drawing.Size(344, 348);
+            this.ClientSize = new System.Drawing.Size(344, 373);
             this.Controls.Add(this.groupBoxFont);
             this.Controls.Add(this.groupBoxSize);
             this.Controls.Add(this.groupBoxColor);
