@@ -355,7 +355,7 @@ namespace FloatingNote
 
         public void setLink()
         {
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w-./?%&=]*)?");
             System.Text.RegularExpressions.Match m = regex.Match(this.textBox.Text);
             // An empty LinkArea clears the links from earlier text, so repeated calls don't keep
             // stale ranges.

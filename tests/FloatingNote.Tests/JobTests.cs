@@ -184,7 +184,7 @@ namespace FloatingNote.Tests
         [Fact]
         public void webAndMailAddressesBecomeLinks()
         {
-            Note note = addNote("see http://example.com/a\nmail bob@example.org");
+            Note note = addNote("see http://example.com/a or mail bob@example.org");
             LinkLabel label = (LinkLabel)note.scrollPanel.Controls[0];
             Assert.Equal(new object[] { "http://example.com/a", "mailto:bob@example.org" }, label.Links.Cast<LinkLabel.Link>().Select(l => l.LinkData));
 
