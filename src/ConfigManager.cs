@@ -272,8 +272,9 @@ namespace FloatingNote
 			}
 			catch (System.Exception)
 			{
-				// This return, like a missing preferences element or a bad value below, leaves
-				// autosaveFlag false, so autosave writes nothing until it is set again.
+				// An unreadable file is left for the next save to replace, so autosave is turned
+				// back on before returning.
+				ConfigManager.getInstance().autosaveFlag = true;
 				return;
 			}
 

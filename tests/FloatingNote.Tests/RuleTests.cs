@@ -23,6 +23,9 @@ namespace FloatingNote.Tests
             restart();
             Assert.Empty(config.noteList);
             Assert.Equal(0.8, config.currentOpacity);
+            // Changes made after a broken file are saved again.
+            form.setFitGrid(false);
+            Assert.Contains("<fitgrid value=\"False\" />", File.ReadAllText(settingsFile));
 
             // An empty colour set brings back the eight default colours.
             File.WriteAllText(settingsFile, "<setting><preferences><colorset /></preferences><stickyset /></setting>");
