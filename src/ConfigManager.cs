@@ -222,8 +222,10 @@ namespace FloatingNote
 
 				// テキスト
 				XmlElement te = xml.CreateElement("text");
-				XmlCDataSection cdata = xml.CreateCDataSection(note.textContent);
-				te.AppendChild(cdata);
+				// A text node escapes what it must, so text holding "]]>" saves too; load reads it
+				// the same way as the CDATA sections of older files.
+				XmlText textNode = xml.CreateTextNode(note.textContent);
+				te.AppendChild(textNode);
 				sticky.AppendChild(te);
 
 				// 付箋の色

@@ -355,7 +355,7 @@ namespace FloatingNote.Tests
             form.setFitGrid(false);
             form.setAlwaysOnTop(true);
             config.setOpacity(0.4);
-            Note note = addNote("tab\there <b> & done");
+            Note note = addNote("tab\there <b> & a[b[0]]>1 done");
             note.setSize(250, 70);
             note.setColor(Color.FromArgb(200, 100, 50));
             note.Location = new Point(130, 140);
@@ -377,7 +377,7 @@ namespace FloatingNote.Tests
             Assert.Equal(0.4, config.currentOpacity);
             Assert.False(config.visibleFlag);
             Note loaded = config.noteList.Single();
-            Assert.Equal("tab\there <b> & done", loaded.textContent);
+            Assert.Equal("tab\there <b> & a[b[0]]>1 done", loaded.textContent);
             Assert.Equal(250, loaded.getWidth());
             Assert.Equal(70, loaded.getHeight());
             Assert.Equal(Color.FromArgb(200, 100, 50).ToArgb(), loaded.BackColor.ToArgb());
