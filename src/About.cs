@@ -66,6 +66,10 @@ namespace FloatingNote
 				{
 					components.Dispose();
 				}
+				if(pictureBox1.Image != null)
+				{
+					pictureBox1.Image.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}

@@ -219,8 +219,10 @@ namespace FloatingNote
 				}
 				note.repaint();
 				this.config.autosave();
+				dialog.Dispose();
 				return true;
 			}
+			dialog.Dispose();
 			return false;
 		}
 		private void AddToolStripMenuItem_Click(object sender, EventArgs e)

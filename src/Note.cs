@@ -217,7 +217,11 @@ namespace FloatingNote
             Graphics g = Graphics.FromImage(bmp);
             g.DrawLine(pen, 7, 0, 7, dotLine.Height);
             g.DrawLine(pen, 5, 0, 5, dotLine.Height);
+            Image oldImage = dotLine.BackgroundImage;
             dotLine.BackgroundImage = bmp;
+            if (oldImage != null) {
+                oldImage.Dispose();
+            }
 
             g.Dispose();
             pen.Dispose();
