@@ -12,7 +12,7 @@ namespace FloatingNote
     public class Note : Form
     {
         ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
-        LinkLabel textBox = new LinkLabel();
+        LinkLabel textLabel = new LinkLabel();
         public PictureBox dotLine = new PictureBox();
         public Panel scrollPanel = new Panel();
         public Padding padding = new Padding(5, 5, 5, 5);
@@ -48,14 +48,14 @@ namespace FloatingNote
             this.BackColor = config.currentLabelColor;
 
             //default config
-            textBox.AutoSize = true;
-            textBox.Font = config.currentFont;
-            textBox.Padding = padding;
+            textLabel.AutoSize = true;
+            textLabel.Font = config.currentFont;
+            textLabel.Padding = padding;
             setTextColor(config.currentForeColor);
             setBackColor(config.currentBackColor);
-            textBox.BorderStyle = BorderStyle.None;
-            textBox.LinkArea = new LinkArea();
-            textBox.TextChanged += textBox_TextChanged;
+            textLabel.BorderStyle = BorderStyle.None;
+            textLabel.LinkArea = new LinkArea();
+            textLabel.TextChanged += textLabel_TextChanged;
 
             //scroll panel config
             scrollPanel.AutoScroll = false;
@@ -63,24 +63,24 @@ namespace FloatingNote
 
             //controls
             Controls.Add(scrollPanel);
-            scrollPanel.Controls.Add(textBox);
+            scrollPanel.Controls.Add(textLabel);
             Controls.Add(dotLine);
 
             //events
-            textBox.MouseDown += Form1_MouseDown;
-            textBox.MouseUp += Form1_MouseUp;
-            textBox.MouseMove += Form1_MouseMove;
-            textBox.DoubleClick += editLabel;
-            textBox.LinkClicked += textBox_LinkClicked;
+            textLabel.MouseDown += Note_MouseDown;
+            textLabel.MouseUp += Note_MouseUp;
+            textLabel.MouseMove += Note_MouseMove;
+            textLabel.DoubleClick += editLabel;
+            textLabel.LinkClicked += textLabel_LinkClicked;
 
-            dotLine.MouseDown += Form1_MouseDown;
-            dotLine.MouseUp += Form1_MouseUp;
-            dotLine.MouseMove += Form1_MouseMove;
+            dotLine.MouseDown += Note_MouseDown;
+            dotLine.MouseUp += Note_MouseUp;
+            dotLine.MouseMove += Note_MouseMove;
             dotLine.DoubleClick += formClicked;
 
-            scrollPanel.MouseDown += Form1_MouseDown;
-            scrollPanel.MouseUp += Form1_MouseUp;
-            scrollPanel.MouseMove += Form1_MouseMove;
+            scrollPanel.MouseDown += Note_MouseDown;
+            scrollPanel.MouseUp += Note_MouseUp;
+            scrollPanel.MouseMove += Note_MouseMove;
             scrollPanel.DoubleClick += formClicked;
 
             //contextMenuStrip config
@@ -109,24 +109,24 @@ namespace FloatingNote
 
         public void setFont(Font font)
         {
-            textBox.Font = font;
+            textLabel.Font = font;
         }
 
         public void setTextColor(Color color)
         {
-            textBox.ForeColor = color;
-            textBox.LinkColor = color;
+            textLabel.ForeColor = color;
+            textLabel.LinkColor = color;
         }
 
         public void setBackColor(Color color)
         {
-            textBox.BackColor = color;
+            textLabel.BackColor = color;
             scrollPanel.BackColor = color;
         }
 
-        private void textBox_TextChanged(object sender, EventArgs e)
+        private void textLabel_TextChanged(object sender, EventArgs e)
         {
-            setSize(textBox.Width, textBox.Height);
+            setSize(textLabel.Width, textLabel.Height);
         }
 
         private void menuCopy_Click(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace FloatingNote
 
         public string getText()
         {
-            return textBox.Text;
+            return textLabel.Text;
         }
 
         public void setSize(int width, int height)
@@ -184,15 +184,15 @@ namespace FloatingNote
             labelHeight = height;
             // Height 0 leaves the height unbounded, so the auto-sized label wraps at labelWidth
             // and grows downward; MinimumSize keeps it at least the given box.
-            textBox.MaximumSize = new Size(labelWidth, 0);
-            textBox.MinimumSize = new Size(labelWidth, labelHeight);
+            textLabel.MaximumSize = new Size(labelWidth, 0);
+            textLabel.MinimumSize = new Size(labelWidth, labelHeight);
         }
 
         public void repaint()
         {
             // Keeps the form height a multiple of 10, matching the drag grid step. A 37 px label
             // gives 42/10 = 4.2, so 40; a 41 px label gives 4.6, so 50.
-            int h = (int)(Math.Round((textBox.Height + 5) / 10f) * 10);
+            int h = (int)(Math.Round((textLabel.Height + 5) / 10f) * 10);
             // The extra 10 px holds the dotted strip placed at Width - 10.
             this.Size = new Size(labelWidth + 10, h);
 
@@ -200,9 +200,9 @@ namespace FloatingNote
             // the frame, and the label is shifted back by the same amount to keep its text in
             // place.
             int border = config.showBorder ? 1 : 0;
-            scrollPanel.Size = new Size(textBox.Width - border * 2, h - border * 2);
+            scrollPanel.Size = new Size(textLabel.Width - border * 2, h - border * 2);
             scrollPanel.Location = new Point(border, border);
-            textBox.Location = new Point(-border, -border);
+            textLabel.Location = new Point(-border, -border);
 
 
             // Luma weights pick the dot colour: above 192 the background counts as light and gets
@@ -227,7 +227,7 @@ namespace FloatingNote
             pen.Dispose();
         }
 
-        private void textBox_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void textLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left) {
                 Process.Start(e.Link.LinkData.ToString());
@@ -238,18 +238,18 @@ namespace FloatingNote
         /// mousePoint is in the coordinates of the pressed control. That control moves with the
         /// form, so in MouseMove the offset from it is the movement since the last step.
         /// </summary>
-        void Form1_MouseDown(object sender, MouseEventArgs e)
+        void Note_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left) {
                 mousePoint = new Point(e.X, e.Y);
             }
         }
 
-        void Form1_MouseUp(object sender, MouseEventArgs e)
+        void Note_MouseUp(object sender, MouseEventArgs e)
         {
         }
 
-        void Form1_MouseMove(object sender, MouseEventArgs e)
+        void Note_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left) {
                 if (config.fitGrid) {
@@ -303,7 +303,7 @@ namespace FloatingNote
         public void setText(string value)
         {
             this.textContent = value;
-            textBox.Text = value.Replace("\t", "    ");
+            textLabel.Text = value.Replace("\t", "    ");
             setLink();
         }
 
@@ -360,24 +360,24 @@ namespace FloatingNote
         public void setLink()
         {
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w-./?%&=]*)?");
-            System.Text.RegularExpressions.Match m = regex.Match(this.textBox.Text);
+            System.Text.RegularExpressions.Match m = regex.Match(this.textLabel.Text);
             // An empty LinkArea clears the links from earlier text, so repeated calls don't keep
             // stale ranges.
-            this.textBox.LinkArea = new LinkArea();
+            this.textLabel.LinkArea = new LinkArea();
 
             while (m.Success) {
                 string v = m.Value;
-                this.textBox.Links.Add(m.Index, m.Length, v);
+                this.textLabel.Links.Add(m.Index, m.Length, v);
                 m = m.NextMatch();
             }
 
             Regex re = new Regex(@"\b[A-Z0-9._%+-]+@[A-Z0-9.-]+\.[A-Z]{2,4}\b", RegexOptions.IgnoreCase); // 検証したいメールアドレス
-            Match ma = re.Match(this.textBox.Text);
+            Match ma = re.Match(this.textLabel.Text);
             while (ma.Success) { //文字列中にメールアドレスが存在する間ループ
                 // The mailto: prefix makes Process.Start hand the address to the mail client; web
                 // links pass the matched text unchanged.
                 string value = "mailto:" + ma.Value;
-                this.textBox.Links.Add(ma.Index, ma.Length, value);
+                this.textLabel.Links.Add(ma.Index, ma.Length, value);
                 ma = ma.NextMatch();
             }
         }
