@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.Remoting;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Xml;
@@ -290,8 +289,7 @@ namespace FloatingNote
 			// is expected to hold only elements, as save writes it.
 			foreach (XmlElement prefItem in prefItems)
 			{
-				string prefItemTagName = prefItem.Name;
-				switch (prefItemTagName)
+				switch (prefItem.Name)
 				{
 					//（最前面表示）
 					case "topmost":
@@ -388,8 +386,7 @@ namespace FloatingNote
 						}
 						else
 						{
-							Font defaultFont = Control.DefaultFont;
-							resultFont = new Font(defaultFont.Name, fontSize);
+							resultFont = new Font(Control.DefaultFont.Name, fontSize);
 						}
 
 						// 色
@@ -436,8 +433,7 @@ namespace FloatingNote
 				var tags = sticky.ChildNodes;
 				foreach (XmlElement t in tags)
 				{
-					string tagName = t.Name;
-					switch (tagName)
+					switch (t.Name)
 					{
 						case "position":
 							x = int.Parse(t.GetAttribute("x"));

@@ -535,21 +535,21 @@ namespace FloatingNote {
         private void linkLabelTiny_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             // Preset sizes must exist under this key and fall within 10 to 2000, or the lookup or
             // the assignment throws.
-            numericUpDownWidth.Value = (decimal)config.sizeDict["tiny"].Width;
-            numericUpDownHeight.Value = (decimal)config.sizeDict["tiny"].Height;
+            numericUpDownWidth.Value = config.sizeDict["tiny"].Width;
+            numericUpDownHeight.Value = config.sizeDict["tiny"].Height;
         }
 
         private void linkLabelSmall_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            numericUpDownWidth.Value = (decimal)config.sizeDict["small"].Width;
-            numericUpDownHeight.Value = (decimal)config.sizeDict["small"].Height;
+            numericUpDownWidth.Value = config.sizeDict["small"].Width;
+            numericUpDownHeight.Value = config.sizeDict["small"].Height;
         }
         private void linkLabelMedium_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            numericUpDownWidth.Value = (decimal)config.sizeDict["medium"].Width;
-            numericUpDownHeight.Value = (decimal)config.sizeDict["medium"].Height;
+            numericUpDownWidth.Value = config.sizeDict["medium"].Width;
+            numericUpDownHeight.Value = config.sizeDict["medium"].Height;
         }
         private void linkLabelLarge_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            numericUpDownWidth.Value = (decimal)config.sizeDict["large"].Width;
-            numericUpDownHeight.Value = (decimal)config.sizeDict["large"].Height;
+            numericUpDownWidth.Value = config.sizeDict["large"].Width;
+            numericUpDownHeight.Value = config.sizeDict["large"].Height;
         }
 
         /// <summary>
@@ -560,8 +560,8 @@ namespace FloatingNote {
             textBox1.Text = ownerDialog.textContent;
             // NumericUpDown throws ArgumentOutOfRangeException if the value is outside 10 to 2000,
             // so owner sizes must stay in that range.
-            numericUpDownWidth.Value = (decimal)ownerDialog.labelWidth;
-            numericUpDownHeight.Value = (decimal)ownerDialog.labelHeight;
+            numericUpDownWidth.Value = ownerDialog.labelWidth;
+            numericUpDownHeight.Value = ownerDialog.labelHeight;
         }
     }
 }

@@ -85,10 +85,10 @@ namespace FloatingNote
             int lowerDots = (int)(size * dpi);
             int upperDots = lowerDots + step;
             lowerDots = ((lowerDots / step) * step);
-            float lowerSize = (float)lowerDots / (float)dpi;
+            float lowerSize = (float)lowerDots / dpi;
 
             upperDots = ((upperDots / step) * step);
-            float upperSize = (float)upperDots / (float)dpi;
+            float upperSize = (float)upperDots / dpi;
              if ((size - lowerSize) < (upperSize - size)) {
                 retVal = lowerSize;
             }
@@ -156,8 +156,7 @@ namespace FloatingNote
         {
             foreach (float floatFontSize in new float[] { 8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 26, 28, 36, 48, 72 }) {
 
-                int newSize = (int)floatFontSize;
-                float newFontSize = calcFontSize(newSize);
+                float newFontSize = calcFontSize(floatFontSize);
 
                 sizeList.Add(newFontSize);
                 listBoxFontSize.Items.Add(Math.Round(newFontSize).ToString());

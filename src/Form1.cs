@@ -169,8 +169,7 @@ namespace FloatingNote
 			Note newNote = this.createNote(this.config.defaultWidth, this.config.defaultHeight);
 			if (editFlag)
 			{
-				bool flag = this.editNote(newNote);
-				if (flag)
+				if (this.editNote(newNote))
 				{
 					if (this.config.visibleFlag)
 					{

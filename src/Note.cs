@@ -340,8 +340,7 @@ namespace FloatingNote
 
         int roundGrid(int num)
         {
-            int result = (int)(Math.Round(num / 10f) * 10);
-            return result;
+            return (int)(Math.Round(num / 10f) * 10);
         }
 
         public bool isOnScreen()
@@ -359,15 +358,14 @@ namespace FloatingNote
 
         public void setLink()
         {
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w-./?%&=]*)?");
-            System.Text.RegularExpressions.Match m = regex.Match(this.textLabel.Text);
+            Regex regex = new Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w-./?%&=]*)?");
+            Match m = regex.Match(this.textLabel.Text);
             // An empty LinkArea clears the links from earlier text, so repeated calls don't keep
             // stale ranges.
             this.textLabel.LinkArea = new LinkArea();
 
             while (m.Success) {
-                string v = m.Value;
-                this.textLabel.Links.Add(m.Index, m.Length, v);
+                this.textLabel.Links.Add(m.Index, m.Length, m.Value);
                 m = m.NextMatch();
             }
 
