@@ -117,7 +117,7 @@ namespace FloatingNote
 			this.labelCopyright.TabIndex = 2;
 			this.labelCopyright.Text = "Copyright 2014 briteLio.";
 			this.labelCopyright.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.labelCopyright.Click += new System.EventHandler(this.label2_Click);
+			this.labelCopyright.Click += new System.EventHandler(this.labelCopyright_Click);
 			// 
 			// pictureBox1
 			// 
@@ -170,7 +170,7 @@ namespace FloatingNote
 			this.Close();
 		}
 
-		private void label2_Click(object sender, EventArgs e)
+		private void labelCopyright_Click(object sender, EventArgs e)
 		{
 		
 		}

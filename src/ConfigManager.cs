@@ -337,16 +337,16 @@ namespace FloatingNote
 					// フォント
 					case "font":
 						string fontName = prefItem.GetAttribute("name");
-						FontFamily[] familys = FontFamily.Families;
-						bool flag = false;
-						foreach (var f in familys)
+						FontFamily[] families = FontFamily.Families;
+						bool fontInstalled = false;
+						foreach (var f in families)
 						{
 							// The saved family is used only if it is installed; otherwise the
 							// default control font at the saved size is used and the saved styles
 							// are dropped.
 							if (f.Name == fontName)
 							{
-								flag = true;
+								fontInstalled = true;
 								break;
 							}
 						}
@@ -355,7 +355,7 @@ namespace FloatingNote
 						float fontSize = float.Parse(prefItem.GetAttribute("size"));
 
 						Font resultFont = null;
-						if (flag)
+						if (fontInstalled)
 						{
 							// フォントスタイル関連
 							string fontStyleString = prefItem.GetAttribute("style");
@@ -495,9 +495,9 @@ namespace FloatingNote
 		{
 			// Every open note gets the new opacity before the shared value changes, so notes
 			// created later take currentOpacity.
-			foreach (Note nw in ConfigManager.getInstance().noteList)
+			foreach (Note note in ConfigManager.getInstance().noteList)
 			{
-				nw.Opacity = num;
+				note.Opacity = num;
 			}
 
 			// 現在値更新
@@ -544,9 +544,9 @@ namespace FloatingNote
 		public void setForeColor(Color color)
 		{
 			ConfigManager.getInstance().currentForeColor = color;
-			foreach (Note nw in ConfigManager.getInstance().noteList)
+			foreach (Note note in ConfigManager.getInstance().noteList)
 			{
-				nw.setTextColor(color);
+				note.setTextColor(color);
 			}
 		}
 		/// <summary>
@@ -555,9 +555,9 @@ namespace FloatingNote
 		public void setBackColor(Color color)
 		{
 			ConfigManager.getInstance().currentBackColor = color;
-			foreach (Note p in ConfigManager.getInstance().noteList)
+			foreach (Note note in ConfigManager.getInstance().noteList)
 			{
-				p.setBackColor(color);
+				note.setBackColor(color);
 			}
 		}
 		public void setCurrentLabelColor(Color color)
@@ -575,9 +575,9 @@ namespace FloatingNote
 		public void setFont(Font font)
 		{
 			ConfigManager.getInstance().currentFont = font;
-			foreach (Note nw in ConfigManager.getInstance().noteList)
+			foreach (Note note in ConfigManager.getInstance().noteList)
 			{
-				nw.setFont(font);
+				note.setFont(font);
 			}
 		}
 	}

@@ -71,17 +71,17 @@ namespace FloatingNote
 		/// </summary>
 		public Note createNote(int width, int height)
 		{
-			Note newDialogue = new Note(this, width, height);
+			Note newNote = new Note(this, width, height);
 			if (this.config.alwaysOnTop)
 			{
-				newDialogue.TopMost = true;
+				newNote.TopMost = true;
 			}
 			else
 			{
-				newDialogue.TopMost = false;
+				newNote.TopMost = false;
 			}
-			newDialogue.Opacity = this.config.currentOpacity;
-			return newDialogue;
+			newNote.Opacity = this.config.currentOpacity;
+			return newNote;
 		}
 		/// <summary>
 		/// Removing from the list before Close keeps later saves and loops over noteList from
