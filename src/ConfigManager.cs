@@ -48,7 +48,7 @@ namespace FloatingNote
 			ConfigManager.getInstance().currentForeColor = Color.FromArgb(204, 204, 204);
 			ConfigManager.getInstance().currentBackColor = Color.FromArgb(51, 51, 51);
 			ConfigManager.getInstance().currentLabelColor = Color.FromArgb(51, 51, 51);
-			ConfigManager.getInstance().currentFont = new System.Drawing.Font(SystemFonts.DefaultFont.Name, 11);
+			ConfigManager.getInstance().currentFont = new Font(SystemFonts.DefaultFont.Name, 11);
 
 			ConfigManager.getInstance().sizeDict.Clear();
 			ConfigManager.getInstance().sizeDict.Add("tiny", new Size(150, 20));
